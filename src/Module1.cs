@@ -1,0 +1,25 @@
+/*
+ * Returns e with every character XOR-ed by n (only its low 16 bits count), or null when called
+ * from another assembly.
+ */
+using System.Reflection;
+using System.Text;
+
+internal class Module1
+{
+	public static string SERT(string e, int n)
+	{
+		if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)
+		{
+			return null;
+		}
+		StringBuilder s = new StringBuilder();
+		string x = e;
+		for (int num = 0; num < x.Length; num++)
+		{
+			char c = x[num];
+			s.Append((char)(c ^ n));
+		}
+		return s.ToString();
+	}
+}
