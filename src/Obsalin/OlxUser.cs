@@ -1,7 +1,6 @@
 /*
  * Holds the data object of one site user in a single property.
  */
-using WebView2.DevTools.Dom;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using AngleSharp;
