@@ -143,7 +143,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = TL.IsSaveOnlyHasPhone;
 
             LblInterval.Text = TL.Interval;
-            LblIntervalList.Text = TL.GetDetail;
+            LblIntervalList.Text = TL.GetList;
             LblIntervalNextPage.Text = TL.NextPage;
             LblIntervalDetail.Text = TL.GetDetail;
             LblSecond1.Text = TL.Seconds;
