@@ -101,6 +101,21 @@ namespace Obsalin
         {
             if (SdhInit) SetFilterPhoneInitial();
         }
+        private void Settings_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit == false) return;
+            var cfg = Session.Cfg;
+            cfg.Username = Username.Text;
+            cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA(Module1.SERT("⏗▫◯▻", 1478289691));
+            int n;
+            if (int.TryParse(IntervalListMin.Text, out n)) cfg.IntervalListMin = n;
+            if (int.TryParse(IntervalListMax.Text, out n)) cfg.IntervalListMax = n;
+            if (int.TryParse(IntervalNextPageMin.Text, out n)) cfg.IntervalNextPageMin = n;
+            if (int.TryParse(IntervalNextPageMax.Text, out n)) cfg.IntervalNextPageMax = n;
+            if (int.TryParse(IntervalDetailMin.Text, out n)) cfg.IntervalDetailMin = n;
+            if (int.TryParse(IntervalDetailMax.Text, out n)) cfg.IntervalDetailMax = n;
+            cfg.FilterUrls = FilterUrls.Text;
+        }
 
         #endregion
 
