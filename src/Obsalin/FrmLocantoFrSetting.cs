@@ -106,7 +106,7 @@ namespace Obsalin
             if (SdhInit == false) return;
             var cfg = Session.Cfg;
             cfg.Username = Username.Text;
-            cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA(Module1.SERT("⏗▫◯▻", 1478289691));
+            if (sender == Password) cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA(Module1.SERT("⏗▫◯▻", 1478289691));
             int n;
             if (int.TryParse(IntervalListMin.Text, out n)) cfg.IntervalListMin = n;
             if (int.TryParse(IntervalListMax.Text, out n)) cfg.IntervalListMax = n;
