@@ -11,7 +11,6 @@ namespace Obsalin
 {
     public class FrmTemplate : Form
     {
-        readonly FrmLocantoFr FrmPlugin;
         readonly UILabel LblKeyword = NewLabel();
         readonly UILabel LblCategory = NewLabel();
         readonly UILabel LblTargetLimit = NewLabel();
@@ -22,7 +21,6 @@ namespace Obsalin
 
         public FrmTemplate(Account account, object frmMenu, FrmLocantoFr frmPlugin)
         {
-            FrmPlugin = frmPlugin;
             var session = frmPlugin.Session;
             frmPlugin.TopLevel = false;
             frmPlugin.FormBorderStyle = FormBorderStyle.None;
