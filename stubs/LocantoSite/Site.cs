@@ -65,7 +65,7 @@ namespace LocantoSite
             else if (path.StartsWith("/ad/")) body = Ad(path.Substring(4));
             else if (path.StartsWith("/api/users/"))
             {
-                var user = Data["users"].FirstOrDefault(u => (string)u["id"] == path.Substring(11));
+                var user = User(path.Substring(11));
                 if (user != null) body = new JObject { ["data"] = user }.ToString();
                 response.ContentType = "application/json";
             }
@@ -99,11 +99,16 @@ namespace LocantoSite
             return html.Append("</body></html>").ToString();
         }
 
+        JToken User(string id)
+        {
+            return Data["users"].FirstOrDefault(u => (string)u["id"] == id);
+        }
+
         string Ad(string id)
         {
             var ad = Data["ads"].FirstOrDefault(a => (string)a["id"] == id);
             if (ad == null) return null;
-            var seller = Data["users"].First(u => (string)u["id"] == (string)ad["seller"]);
+            var seller = User((string)ad["seller"]);
             return string.Format("<html><body><h1>{0}</h1><p>{1}</p><span class=\"city\">{2}</span><a class=\"seller\" data-id=\"{3}\" href=\"/user/{3}\">{4}</a></body></html>",
                 WebUtility.HtmlEncode((string)ad["title"]), WebUtility.HtmlEncode((string)ad["description"]), WebUtility.HtmlEncode((string)ad["city"]), seller["id"], WebUtility.HtmlEncode((string)seller["name"]));
         }
