@@ -32,6 +32,7 @@ namespace Obsalin.Tests
                 foreach (var pair in shown) Assert.Equal(pair.Value, Ui.Text(form, pair.Key));
                 Assert.True(Ui.Field<UITextBox>(form, "Password").UseSystemPasswordChar);
                 Assert.False(Ui.Field<UICheckBox>(form, "IsSaveOnlyHasPhone").Checked);
+                Assert.NotEqual(Ui.Text(form, "LblIntervalDetail"), Ui.Text(form, "LblIntervalList"));
                 var info = Ui.Text(form, "FilterPhoneInitialInfo");
                 Assert.Contains("+336", info);
                 Assert.Contains("+337", info);
