@@ -57,7 +57,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             Tab1.BringToFront();
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmLocantoFrSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             BtnReset.Click += BtnReset_Click;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
