@@ -3,7 +3,6 @@
  * around it, and Start, Stop and ResetCount hand straight to the working form.
  */
 using System.Threading.Tasks;
-using Obsalin;
 using Obsalin.Function;
 
 namespace Obsalin
@@ -19,14 +18,14 @@ namespace Obsalin
 		public AppPlugin(Account account, object frmMenu)
 		{
 			Account = account;
-			FrmPlugin = new FrmLocantoFr(account, (dynamic)frmMenu);
+			FrmPlugin = new FrmLocantoFr(account, frmMenu);
 			// FrmPlugin must be built first, since the template form receives it.
-			FrmTemplate = new FrmTemplate(account, (dynamic)frmMenu, FrmPlugin);
+			FrmTemplate = new FrmTemplate(account, frmMenu, FrmPlugin);
 		}
 
 		public string Name()
 		{
-			return Account.Code + global::Module1.SERT("彟", 1845845874) + Account.Id;
+			return Account.Code + Module1.SERT("彟", 1845845874) + Account.Id;
 		}
 
 		public FrmTemplate PluginForm()
