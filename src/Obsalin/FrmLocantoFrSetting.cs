@@ -88,8 +88,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var cfgEmpty = new AppSettings();
-            SetCfg(cfgEmpty);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -187,9 +186,8 @@ namespace Obsalin
                     var left = PhoneFormat.Text.GetBetween(Module1.SERT("荏", 626754407), Module1.SERT("杖", 1011378047));
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        var arr = FilterPhoneInitial.Text.Split(Module1.SERT("〵", 382873614), StringSplitOptions.None);
                         var list = new List<string>();
-                        foreach (var str in arr)
+                        foreach (var str in FilterPhoneInitial.Text.Split(Module1.SERT("〵", 382873614), StringSplitOptions.None))
                             list.Add(left + str + Module1.SERT("\uDA3E\uDA3E", 46586438));
                         text = string.Join(Module1.SERT("㻰㻼", 1107705564), list);
                     }
