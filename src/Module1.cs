@@ -14,10 +14,9 @@ internal class Module1
 			return null;
 		}
 		StringBuilder s = new StringBuilder();
-		string x = e;
-		for (int num = 0; num < x.Length; num++)
+		for (int i = 0; i < e.Length; i++)
 		{
-			char c = x[num];
+			char c = e[i];
 			s.Append((char)(c ^ n));
 		}
 		return s.ToString();
